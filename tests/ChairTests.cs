@@ -1,0 +1,50 @@
+using Person;
+using TheGuysYouDespise;
+using UnityEngine;
+using Xunit;
+
+public class ChairTests
+{
+    static ChairTests()
+    {
+        new BesiegeModLoader().OnLoad();
+    }
+
+    static GameObject Place()
+    {
+        AddPiece.isSimulating = true;
+        return (GameObject)GameObject.Instantiate(BlockLoader.blocks[117], new Vector3(1f, 2f, 3f), new Quaternion());
+    }
+
+    static void Frames(GameObject chair, string figureName)
+    {
+        GameObject figure = new GameObject(figureName);
+        figure.AddComponent(typeof(EnemyAISimple));
+        figure.AddComponent(typeof(Rigidbody));
+        chair.SendMessage("Update");
+        chair.SendMessage("Update");
+        GameObject.Destroy(figure);
+    }
+
+    [Fact]
+    public void SeatsOneRiderCopiedFromThePeasant()
+    {
+        GameObject chair = Place();
+        Frames(chair, "Guard");
+        Assert.Null(chair.transform.FindChild("Rider"));
+        Frames(chair, "Peasant");
+        GameObject rider = Assert.Single(Resources.FindObjectsOfTypeAll<GameObject>(), go => go.transform.parent == chair.transform && go.name == "Rider");
+        Assert.Null(rider.GetComponent<Rigidbody>());
+        Assert.Equal(4.3f, rider.transform.position.z, 4);
+    }
+
+    [Fact]
+    public void RemovesTheRiderWhenTheSimulationStops()
+    {
+        GameObject chair = Place();
+        Frames(chair, "Peasant");
+        AddPiece.isSimulating = false;
+        chair.SendMessage("Update");
+        Assert.Null(chair.transform.FindChild("Rider"));
+    }
+}
