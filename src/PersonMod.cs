@@ -34,10 +34,11 @@ namespace Person
                                 // makes FindChild see it, so later frames spawn no more copies.
                                 instance.name = "Rider";
                                 instance.transform.parent = (transform);
-                                // Removing the Rigidbody and AI leaves a static figure that moves
-                                // with the chair instead of falling or walking off.
+                                // Removing the Rigidbody and switching off the AI leaves a static
+                                // figure that moves with the chair instead of falling or walking off;
+                                // the AI stays so that the Rider can still Die().
                                 Destroy(instance.GetComponent<Rigidbody>());
-                                Destroy(instance.GetComponent<EnemyAISimple>());
+                                instance.GetComponent<EnemyAISimple>().enabled = false;
                                 // Offset 1.3 along the chair's own z, then tilted 90 and turned 45
                                 // degrees to sit on the seat.
                                 instance.transform.Translate(new Vector3(0, 0, 1.3f), transform);

@@ -47,4 +47,19 @@ public class ChairTests
         chair.SendMessage("Update");
         Assert.Null(chair.transform.FindChild("Rider"));
     }
+
+    [Fact]
+    public void RiderDiesWhenTheChairBurnsOutOrIsDestroyed()
+    {
+        foreach (bool burnedOut in new bool[] { true, false })
+        {
+            GameObject chair = Place();
+            Frames(chair, "Peasant");
+            BlockScript block = chair.GetComponent<PersonMod>();
+            block.burnedOut = burnedOut;
+            block.destroyed = !burnedOut;
+            chair.SendMessage("Update");
+            Assert.True(chair.transform.FindChild("Rider").GetComponent<EnemyAISimple>().isDead);
+        }
+    }
 }
