@@ -1,5 +1,4 @@
-// Stand-in for TGYD's BlockLoader: reads a block's files from Blocks/ beside the program and keeps the block
-// by id as a prototype with its scripts, from which the game's part places blocks.
+// Stand-in for TGYD's BlockLoader: reads a block's files from Blocks/ and keeps it by id as a prototype.
 using System;
 using System.Collections.Generic;
 using System.IO;

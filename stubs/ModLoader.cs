@@ -1,4 +1,4 @@
-// Stand-in for spaar's ModLoader: the base class of the mod that the loader creates.
+// Stand-in for spaar's ModLoader: the base class of a mod.
 using System;
 
 namespace spaar.ModLoader

@@ -1,5 +1,4 @@
-// Stand-in for Unity's engine, with no rendering, physics or orientation: Quaternion carries nothing,
-// Rotate turns nothing, Translate adds along the world's axes.
+// Stand-in for Unity's engine: no rendering, physics or orientation (Rotate turns nothing, Translate adds).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -26,14 +25,8 @@ namespace UnityEngine
 
         public static void Destroy(Object obj)
         {
-            if (obj is Component component)
-            {
-                component.gameObject.components.Remove(component);
-            }
-            else
-            {
-                GameObject.world.Remove((GameObject)obj);
-            }
+            GameObject.world.Remove(obj as GameObject);
+            (obj as Component)?.gameObject.components.Remove((Component)obj);
         }
     }
 

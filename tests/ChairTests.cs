@@ -10,29 +10,24 @@ public class ChairTests
         new BesiegeModLoader().OnLoad();
     }
 
-    static GameObject Place()
+    static GameObject Seat(string figureName)
     {
         AddPiece.isSimulating = true;
-        return (GameObject)GameObject.Instantiate(BlockLoader.blocks[117], new Vector3(1f, 2f, 3f), new Quaternion());
-    }
-
-    static void Frames(GameObject chair, string figureName)
-    {
+        GameObject chair = (GameObject)GameObject.Instantiate(BlockLoader.blocks[117], new Vector3(1f, 2f, 3f), new Quaternion());
         GameObject figure = new GameObject(figureName);
         figure.AddComponent(typeof(EnemyAISimple));
         figure.AddComponent(typeof(Rigidbody));
         chair.SendMessage("Update");
         chair.SendMessage("Update");
         GameObject.Destroy(figure);
+        return chair;
     }
 
     [Fact]
     public void SeatsOneRiderCopiedFromThePeasant()
     {
-        GameObject chair = Place();
-        Frames(chair, "Guard");
-        Assert.Null(chair.transform.FindChild("Rider"));
-        Frames(chair, "Peasant");
+        Assert.Null(Seat("Guard").transform.FindChild("Rider"));
+        GameObject chair = Seat("Peasant");
         GameObject rider = Assert.Single(Resources.FindObjectsOfTypeAll<GameObject>(), go => go.transform.parent == chair.transform && go.name == "Rider");
         Assert.Null(rider.GetComponent<Rigidbody>());
         Assert.Equal(4.3f, rider.transform.position.z, 4);
@@ -41,8 +36,7 @@ public class ChairTests
     [Fact]
     public void RemovesTheRiderWhenTheSimulationStops()
     {
-        GameObject chair = Place();
-        Frames(chair, "Peasant");
+        GameObject chair = Seat("Peasant");
         AddPiece.isSimulating = false;
         chair.SendMessage("Update");
         Assert.Null(chair.transform.FindChild("Rider"));
@@ -53,8 +47,7 @@ public class ChairTests
     {
         foreach (bool burnedOut in new bool[] { true, false })
         {
-            GameObject chair = Place();
-            Frames(chair, "Peasant");
+            GameObject chair = Seat("Peasant");
             BlockScript block = chair.GetComponent<PersonMod>();
             block.burnedOut = burnedOut;
             block.destroyed = !burnedOut;
