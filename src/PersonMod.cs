@@ -11,7 +11,7 @@ namespace Person
         }
 
         void Update() {
-            if (HasBurnedOut() || Destroyed()) {
+            if ((HasBurnedOut() || Destroyed()) && transform.FindChild("Rider")) {
                 transform.FindChild("Rider").GetComponent<EnemyAISimple>().Die();
             }
             if (AddPiece.isSimulating) {

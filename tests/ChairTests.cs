@@ -45,6 +45,9 @@ public class ChairTests
     [Fact]
     public void RiderDiesWhenTheChairBurnsOutOrIsDestroyed()
     {
+        GameObject empty = Seat("Guard");
+        empty.GetComponent<PersonMod>().burnedOut = true;
+        empty.SendMessage("Update");
         foreach (bool burnedOut in new bool[] { true, false })
         {
             GameObject chair = Seat("Peasant");
