@@ -27,13 +27,11 @@ namespace Person
                         {
                             if (go.name == "Peasant")
                             {
-                                Quaternion rotation = transform.rotation;
-                                Vector3 position = (transform.position);
-                                GameObject instance = (GameObject)Instantiate(go, position, rotation);
+                                GameObject instance = (GameObject)Instantiate(go, transform.position, transform.rotation);
                                 // Naming the copy Rider and parenting it to the chair is what
                                 // makes FindChild see it, so later frames spawn no more copies.
                                 instance.name = "Rider";
-                                instance.transform.parent = (transform);
+                                instance.transform.parent = transform;
                                 // Removing the Rigidbody and switching off the AI leaves a static
                                 // figure that moves with the chair instead of falling or walking off;
                                 // the AI stays so that the Rider can still Die().
