@@ -59,13 +59,13 @@ namespace Person
         public override void OnLoad()
         {
             VisualOffset vof = new VisualOffset(Vector3.zero, Vector3.zero, Vector3.zero);
-            Icon ico = new Icon(1f, new Vector3(-0.1f, -0.1f, 0f), new Vector3(0f, 0f, 0f));
+            Icon ico = new Icon(1f, new Vector3(-0.1f, -0.1f, 0f), Vector3.zero);
             // Two box colliders together give the chair its physical shape: a thin 1x1 slab near
             // the origin and a 1x1 plate raised 0.5 and pushed 0.8 along z.
             List<ColliderComposite> col = new List<ColliderComposite>()
             {
-           new ColliderComposite(new Vector3(1f, 1f, 0.1f), new Vector3(0f, 0f, 0.1f), new Vector3(0f, 0f, 0f)),
-            new ColliderComposite(new Vector3(1f, 0.1f, 1f), new Vector3(0f, 0.5f, 0.8f), new Vector3(0f, 0f, 0f))
+           new ColliderComposite(new Vector3(1f, 1f, 0.1f), new Vector3(0f, 0f, 0.1f), Vector3.zero),
+            new ColliderComposite(new Vector3(1f, 0.1f, 1f), new Vector3(0f, 0.5f, 0.8f), Vector3.zero)
             };
             // The chair can catch fire and take damage, which is what lets PersonMod's burned-out
             // and destroyed checks ever become true.
